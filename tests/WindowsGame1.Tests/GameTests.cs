@@ -42,13 +42,21 @@ public class GameTests
                 }
             };
             process.BeginOutputReadLine();
-            window = Run("xdotool", "search --sync --onlyvisible --pid " + process.Id + " --name ^Extend.Tic-Tac-Toe$").Trim();
-            // The first frame drawn shows the grid: thick red lines between the boards, thin black
-            // lines between the cells.
-            WaitFor(() => Pixel(150, 20) == Red);
-            Assert.Equal(Black, Pixel(50, 20));
-            Assert.Equal(Black, Pixel(20, 100));
-            Assert.Contains("Geometry: 450x450", Run("xdotool", "getwindowgeometry " + window));
+            try
+            {
+                window = Run("timeout", "30 xdotool search --sync --onlyvisible --pid " + process.Id + " --name ^Extend.Tic-Tac-Toe$").Trim();
+                // The first frame drawn shows the grid: thick red lines between the boards, thin
+                // black lines between the cells.
+                WaitFor(() => Pixel(150, 20) == Red);
+                Assert.Equal(Black, Pixel(50, 20));
+                Assert.Equal(Black, Pixel(20, 100));
+                Assert.Contains("Geometry: 450x450", Run("xdotool", "getwindowgeometry " + window));
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
         }
 
         public void Press(int x, int y, double seconds = 0.15)
@@ -56,7 +64,7 @@ public class GameTests
             int crosses = Crosses().Count;
             // The game reads the button once a frame, so the press and the release after it are
             // each held for longer than a frame.
-            Run("xdotool", $"mousemove --window {window} {x} {y} mousedown 1 sleep {seconds} mouseup 1 sleep 0.15");
+            Run("xdotool", FormattableString.Invariant($"mousemove --window {window} {x} {y} mousedown 1 sleep {seconds} mouseup 1 sleep 0.15"));
             lock (trace)
             {
                 DateTime end = DateTime.Now + Timeout;
