@@ -34,12 +34,9 @@ public class GameTests
             process = Process.Start(info);
             process.OutputDataReceived += (sender, e) =>
             {
-                lock (trace)
-                {
-                    if (e.Data != null)
+                if (e.Data != null)
+                    lock (trace)
                         trace.Add(e.Data);
-                    Monitor.PulseAll(trace);
-                }
             };
             process.BeginOutputReadLine();
             try
@@ -47,7 +44,7 @@ public class GameTests
                 window = Run("timeout", "30 xdotool search --sync --onlyvisible --pid " + process.Id + " --name ^Extend.Tic-Tac-Toe$").Trim();
                 // The first frame drawn shows the grid: thick red lines between the boards, thin
                 // black lines between the cells.
-                WaitFor(() => Pixel(150, 20) == Red);
+                WaitFor(() => Pixel(150, 20) == Red, "the grid was not drawn");
                 Assert.Equal(Black, Pixel(50, 20));
                 Assert.Equal(Black, Pixel(20, 100));
                 Assert.Contains("Geometry: 450x450", Run("xdotool", "getwindowgeometry " + window));
@@ -65,13 +62,7 @@ public class GameTests
             // The game reads the button once a frame, so the press and the release after it are
             // each held for longer than a frame.
             Run("xdotool", FormattableString.Invariant($"mousemove --window {window} {x} {y} mousedown 1 sleep {seconds} mouseup 1 sleep 0.15"));
-            lock (trace)
-            {
-                DateTime end = DateTime.Now + Timeout;
-                while (Crosses().Count == crosses && !process.HasExited && DateTime.Now < end)
-                    Monitor.Wait(trace, TimeSpan.FromSeconds(1));
-            }
-            Assert.True(Crosses().Count > crosses, "no cross after the press at " + x + "," + y + "\n" + string.Join("\n", Trace()));
+            WaitFor(() => Crosses().Count > crosses, "no cross after the press at " + x + "," + y);
         }
 
         public List<string> Trace()
@@ -98,12 +89,12 @@ public class GameTests
             return pixel & 0xffffff;
         }
 
-        public void WaitFor(Func<bool> condition)
+        public void WaitFor(Func<bool> condition, string failure)
         {
             DateTime end = DateTime.Now + Timeout;
             while (!condition())
             {
-                Assert.True(DateTime.Now < end && !process.HasExited, "the window did not show it in time");
+                Assert.True(DateTime.Now < end && !process.HasExited, failure);
                 Thread.Sleep(200);
             }
         }
@@ -151,7 +142,7 @@ public class GameTests
             Assert.InRange(x, 0, 100);
             Assert.InRange(y, 150, 250);
             Assert.Equal(0, x % 50 + y % 50);
-            game.WaitFor(() => game.Pixel(x + 25, y + 25) == Red);
+            game.WaitFor(() => game.Pixel(x + 25, y + 25) == Red, "the cross was not drawn");
             Assert.Equal(Blue, game.Pixel(175, 75));
 
             // Had the held button placed more, their crosses would stand before this one's.
@@ -178,7 +169,7 @@ public class GameTests
             }
             Assert.Equal(9, crosses.Select(p => (p.X, p.Y)).Distinct().Count());
             // Board 9 holds no mark: only the whole-window circle of the won game colours it.
-            game.WaitFor(() => game.Pixel(375, 375) == Blue);
+            game.WaitFor(() => game.Pixel(375, 375) == Blue, "the game's circle did not cover board 9");
         }
     }
 }
