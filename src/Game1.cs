@@ -109,7 +109,9 @@ namespace WindowsGame1
             // holding the button places one circle rather than one per frame.
             if (mouseState.LeftButton == ButtonState.Pressed &&
                 oldMouseState.LeftButton == ButtonState.Released &&
-            mouseState.X <= 450 && mouseState.X >= 0 && mouseState.Y <= 450 && mouseState.Y >= 0)
+            mouseState.X <= 450 && mouseState.X >= 0 && mouseState.Y <= 450 && mouseState.Y >= 0 &&
+                // A used cell is not taken again.
+                !list.Contains(new Point(mouseState.X / 50 * 50, mouseState.Y / 50 * 50)))
             {
                 // Snaps the click to the top-left corner of its 50-pixel cell; integer division
                 // drops the remainder, so a click at 173,62 becomes 150,50.

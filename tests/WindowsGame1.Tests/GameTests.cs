@@ -56,13 +56,15 @@ public class GameTests
             }
         }
 
-        public void Press(int x, int y, double seconds = 0.15)
+        /// <summary>Presses at x,y and, unless the press is to be ignored, waits for the cross that answers it.</summary>
+        public void Press(int x, int y, double seconds = 0.15, bool ignored = false)
         {
             int crosses = Crosses().Count;
             // The game reads the button once a frame, so the press and the release after it are
             // each held for longer than a frame.
             Run("xdotool", FormattableString.Invariant($"mousemove --window {window} {x} {y} mousedown 1 sleep {seconds} mouseup 1 sleep 0.15"));
-            WaitFor(() => Crosses().Count > crosses, "no cross after the press at " + x + "," + y);
+            if (!ignored)
+                WaitFor(() => Crosses().Count > crosses, "no cross after the press at " + x + "," + y);
         }
 
         public List<string> Trace()
@@ -145,7 +147,9 @@ public class GameTests
             game.WaitFor(() => game.Pixel(x + 25, y + 25) == Red, "the cross was not drawn");
             Assert.Equal(Blue, game.Pixel(175, 75));
 
-            // Had the held button placed more, their crosses would stand before this one's.
+            // Had the held button, or a press on the used cell, placed more, their crosses would
+            // stand before this one's.
+            game.Press(173, 62, ignored: true);
             game.Press(25, 25);
             Assert.Equal(2, game.Crosses().Count);
         }
