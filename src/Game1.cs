@@ -6,6 +6,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace WindowsGame1
 {
@@ -110,8 +111,9 @@ namespace WindowsGame1
             if (mouseState.LeftButton == ButtonState.Pressed &&
                 oldMouseState.LeftButton == ButtonState.Released &&
             mouseState.X <= 450 && mouseState.X >= 0 && mouseState.Y <= 450 && mouseState.Y >= 0 &&
-                // A used cell is not taken again.
-                !list.Contains(new Point(mouseState.X / 50 * 50, mouseState.Y / 50 * 50)))
+                // A used cell is not taken again, and once no board is open the game is over.
+                !list.Contains(new Point(mouseState.X / 50 * 50, mouseState.Y / 50 * 50)) &&
+                Enumerable.Range(1, 9).Any(isopen))
             {
                 // Snaps the click to the top-left corner of its 50-pixel cell; integer division
                 // drops the remainder, so a click at 173,62 becomes 150,50.
@@ -121,7 +123,7 @@ namespace WindowsGame1
                 ind = checkTTTpos(point.X, point.Y);
                 // Circles and crosses share this list and alternate, circle first; Draw picks the
                 // texture from an even or odd index, so every circle added here must be followed
-                // by exactly one cross.
+                // by exactly one cross, unless it closed the last open board.
                 list.Add(point);
                 findTTT(point.X, point.Y, ind - 1, 0);
                 for (i = 0; i < 9; i++)
@@ -129,11 +131,14 @@ namespace WindowsGame1
                 // The cross is aimed at the small board whose position matches the cell just
                 // clicked, so a click in the top-right cell of any board sends the cross to the
                 // top-right board.
-                crosspoint = crossposition(mouseState.X / 50 * 50, mouseState.Y / 50 * 50);
-                ind = checkTTTpos(crosspoint.X, crosspoint.Y);
-                // The cross is added after the circle so the alternating order in the list holds.
-                findTTT(crosspoint.X, crosspoint.Y, ind - 1, 1);
-                list.Add(crosspoint);
+                if (Enumerable.Range(1, 9).Any(isopen))
+                {
+                    crosspoint = crossposition(mouseState.X / 50 * 50, mouseState.Y / 50 * 50);
+                    ind = checkTTTpos(crosspoint.X, crosspoint.Y);
+                    // The cross is added after the circle so the alternating order in the list holds.
+                    findTTT(crosspoint.X, crosspoint.Y, ind - 1, 1);
+                    list.Add(crosspoint);
+                }
             }
 
             // Kept for the press-edge test on the next frame.
@@ -163,7 +168,7 @@ namespace WindowsGame1
 
         /// <summary>
         /// Picks a random cell inside the small board numbered TTTpos, 1 to 9, moving to another
-        /// random board while that one is already marked on the big board.
+        /// random board while that one is not open.
         /// </summary>
         Point crosschangepos(int TTTpos)
         {
@@ -174,9 +179,9 @@ namespace WindowsGame1
             int x = ran.Next() % 9 * 50;
             int y = ran.Next() % 9 * 50;
             int x1 = 0, x2 = 0, y1 = 0, y2 = 0;
-            // Big.oxlist holds a mark for every small board already won, so the loop moves on to
-            // boards that are still open.
-            while (Big.oxlist[TTTpos - 1] != ' ')
+            // Big.oxlist holds a mark for every small board already won, and a full board has no
+            // cell left, so the loop moves on to boards that are still open.
+            while (!isopen(TTTpos))
                 TTTpos = ran.Next() % 9 + 1;
             switch (TTTpos)
             {
@@ -213,6 +218,16 @@ namespace WindowsGame1
                 y = y2;
             Point temp = new Point(x, y);
             return temp;
+        }
+
+        /// <summary>
+        /// A small board, numbered 1 to 9, is open while it is not marked on the big board and
+        /// still has a free cell; a tied board is never marked, but fills up.
+        /// </summary>
+        bool isopen(int TTTpos)
+        {
+            return Big.oxlist[TTTpos - 1] == ' ' &&
+                list.Count(p => p.X / 150 == (TTTpos - 1) % 3 && p.Y / 150 == (TTTpos - 1) / 3) < 9;
         }
 
         /// <summary>
@@ -346,7 +361,7 @@ namespace WindowsGame1
         /// <summary>
         /// Chooses where the computer's cross goes. The board is the one whose number equals the
         /// position of the clicked cell inside its own board. If that board is already marked on
-        /// the big board, another open one is chosen at random.
+        /// the big board or full, another open one is chosen at random.
         /// </summary>
         Point crossposition(int x, int y)
         {
@@ -358,8 +373,8 @@ namespace WindowsGame1
             int cy = ran.Next() % 9 * 50;
             int x1 = 0, x2 = 0, y1 = 0, y2 = 0;
             // Same open-board search as in crosschangepos, so the cross never lands in a board
-            // that is already decided.
-            while (Big.oxlist[ind - 1] != ' ')
+            // that is already won or full.
+            while (!isopen(ind))
                 ind = ran.Next() % 9 + 1;
             switch (ind)
             {

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
+using WindowsGame1;
 using Xunit;
 
 /// <summary>
@@ -174,6 +175,64 @@ public class GameTests
             Assert.Equal(9, crosses.Select(p => (p.X, p.Y)).Distinct().Count());
             // Board 9 holds no mark: only the whole-window circle of the won game colours it.
             game.WaitFor(() => game.Pixel(375, 375) == Blue, "the game's circle did not cover board 9");
+
+            // Circles in the free cells of decided boards send crosses alone into boards 4 to 9,
+            // until crosses win each of them; then no board is open and a press changes nothing.
+            List<(int X, int Y)> circles = Enumerable.Range(0, 9).Select(c => (50 * c, 50)).ToList();
+            while (true)
+            {
+                Dictionary<(int X, int Y), char> marks = circles.ToDictionary(p => p, p => 'o');
+                foreach ((int x, int y, int board) in game.Crosses())
+                    marks.Add((x, y), 'x');
+                int[] results = Enumerable.Range(0, 9).Select(b =>
+                {
+                    TTT board = new TTT(0, 0);
+                    board.oxlist = Cells(b).Select(p => marks.GetValueOrDefault(p, ' ')).ToArray();
+                    board.wintieloss();
+                    return board.result;
+                }).ToArray();
+                Assert.Equal(new[] { 1, 1, 1 }, results.Take(3));
+                (int X, int Y) cell = Enumerable.Range(0, 9).Where(b => results[b] != 2).SelectMany(Cells).First(p => !marks.ContainsKey(p));
+                if (results.All(r => r != 2))
+                {
+                    int lines = game.Trace().Count;
+                    game.Press(cell.X + 25, cell.Y + 25, ignored: true);
+                    Thread.Sleep(1000);
+                    Assert.Equal(lines, game.Trace().Count);
+                    break;
+                }
+                game.Press(cell.X + 25, cell.Y + 25);
+                circles.Add(cell);
+            }
         }
+    }
+
+    [Fact]
+    public void CrossAimedAtAFullTiedBoardGoesToAnOpenOne()
+    {
+        using (Game game = new Game())
+        {
+            // Circles in cells 1, 3, 4, 8 and 9 of board 5 send their crosses to other boards.
+            foreach (int k in new[] { 0, 2, 3, 7, 8 })
+                game.Press(175 + k % 3 * 50, 175 + k / 3 * 50);
+            // A press in the centre of another board aims the cross at board 5: four of them fill
+            // its cells 2, 5, 6 and 7, a tie, and the fifth finds it full.
+            List<(int X, int Y)> centres = new[] { 0, 1, 2, 3, 5, 6, 7, 8 }.Select(b => Cells(b).ElementAt(4)).ToList();
+            for (int n = 0; n < 5; n++)
+            {
+                (int x, int y) = centres.First(c => !game.Crosses().Any(p => (p.X, p.Y) == c));
+                centres.Remove((x, y));
+                game.Press(x + 25, y + 25);
+            }
+            List<(int X, int Y, int Board)> crosses = game.Crosses();
+            Assert.Equal(new[] { (150, 250), (200, 150), (200, 200), (250, 200) }, crosses.Skip(5).Take(4).Select(p => (p.X, p.Y)).OrderBy(p => p));
+            Assert.NotEqual(5, crosses[9].Board);
+        }
+    }
+
+    /// <summary>The top-left corners of the nine cells of board b, 0 to 8, row by row.</summary>
+    static IEnumerable<(int X, int Y)> Cells(int b)
+    {
+        return Enumerable.Range(0, 9).Select(k => (b % 3 * 150 + k % 3 * 50, b / 3 * 150 + k / 3 * 50));
     }
 }
