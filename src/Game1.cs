@@ -37,8 +37,8 @@ namespace WindowsGame1
             Window.AllowUserResizing = false;
             // The layout depends on this size: nine cells of 50 pixels fill 450 pixels, and the
             // click bounds, the board origins and the line spacing all assume it.
-            graphics.PreferredBackBufferWidth = ((int)(450));
-            graphics.PreferredBackBufferHeight = ((int)(450));
+            graphics.PreferredBackBufferWidth = 450;
+            graphics.PreferredBackBufferHeight = 450;
         }
 
         /// <summary>
