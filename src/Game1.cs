@@ -100,9 +100,7 @@ namespace WindowsGame1
             int ind;
             Point crosspoint;
 
-            GamePadState gamepadstate = GamePad.GetState(PlayerIndex.One);
-            GamePadButtons gamepadbuttons = gamepadstate.Buttons;
-            if (gamepadbuttons.Back == ButtonState.Pressed) this.Exit();
+            if (GamePad.GetState(PlayerIndex.One).Buttons.Back == ButtonState.Pressed) this.Exit();
 
             mouseState = Mouse.GetState();
 
@@ -216,8 +214,7 @@ namespace WindowsGame1
                 y = y1;
             if (y > y2)
                 y = y2;
-            Point temp = new Point(x, y);
-            return temp;
+            return new Point(x, y);
         }
 
         /// <summary>
