@@ -238,22 +238,20 @@ namespace WindowsGame1
             x %= 150;
             y %= 150;
             int i = 1, j = 1;
-            int xp = -50, yp = 0;
-            // Every third step starts a new row: xp steps down by 50 and yp returns to 0. Here xp
-            // tracks the row offset and is compared with y, while yp tracks the column and is
-            // compared with x.
+            int yp = -50, xp = 0;
+            // Every third step starts a new row: yp steps down by 50 and xp returns to 0.
             for (int k = 1; k <= 9; k++)
             {
                 if (k % 3 == 1)
                 {
-                    xp += 50;
-                    yp = 0;
+                    yp += 50;
+                    xp = 0;
                 }
-                if (x == yp && y == xp)
+                if (x == xp && y == yp)
                     i = j;
                 else
                     j++;
-                yp += 50;
+                xp += 50;
             }
             return i;
         }
