@@ -439,83 +439,83 @@ namespace WindowsGame1
 
             }
             // Draw Circle
-            Rectangle recJohn;
+            Rectangle markRectangle;
             for (i = 0; i < list.Count; i++)
             {
                 // Each mark is inset 5 pixels and drawn 40 pixels wide, centred in its 50-pixel
                 // cell.
-                recJohn = new Rectangle(list[i].X + 5, list[i].Y + 5, 40, 40);
+                markRectangle = new Rectangle(list[i].X + 5, list[i].Y + 5, 40, 40);
                 if (i % 2 == 0)
-                    spriteBatch.Draw(circleTexture, recJohn, Color.White);
+                    spriteBatch.Draw(circleTexture, markRectangle, Color.White);
                 else
-                    spriteBatch.Draw(crossTexture, recJohn, Color.White);
+                    spriteBatch.Draw(crossTexture, markRectangle, Color.White);
             }
 
 
-            recJohn = new Rectangle(0, 0, 100, 80);
+            markRectangle = new Rectangle(0, 0, 100, 80);
 
             // Draw also records each won board's outcome on Big and recomputes Big's result, so
             // the big board is updated once per frame rather than at the moment a move is made.
             if (UL.result == 1)
             {
-                recJohn = new Rectangle(UL.drawpoint.X, UL.drawpoint.Y, 145, 145);
-                spriteBatch.Draw(circleTexture, recJohn, Color.White);
+                markRectangle = new Rectangle(UL.drawpoint.X, UL.drawpoint.Y, 145, 145);
+                spriteBatch.Draw(circleTexture, markRectangle, Color.White);
                 Big.oxlist[0] = 'o';
                 Big.wintieloss();
             }
             if (UM.result == 1)
             {
-                recJohn = new Rectangle(UM.drawpoint.X, UM.drawpoint.Y, 145, 145);
-                spriteBatch.Draw(circleTexture, recJohn, Color.White);
+                markRectangle = new Rectangle(UM.drawpoint.X, UM.drawpoint.Y, 145, 145);
+                spriteBatch.Draw(circleTexture, markRectangle, Color.White);
                 Big.oxlist[1] = 'o';
                 Big.wintieloss();
             }
             if (UR.result == 1)
             {
-                recJohn = new Rectangle(UR.drawpoint.X, UR.drawpoint.Y, 145, 145);
-                spriteBatch.Draw(circleTexture, recJohn, Color.White);
+                markRectangle = new Rectangle(UR.drawpoint.X, UR.drawpoint.Y, 145, 145);
+                spriteBatch.Draw(circleTexture, markRectangle, Color.White);
                 Big.oxlist[2] = 'o';
                 Big.wintieloss();
             }
             if (ML.result == 1)
             {
-                recJohn = new Rectangle(ML.drawpoint.X, ML.drawpoint.Y, 145, 145);
-                spriteBatch.Draw(circleTexture, recJohn, Color.White);
+                markRectangle = new Rectangle(ML.drawpoint.X, ML.drawpoint.Y, 145, 145);
+                spriteBatch.Draw(circleTexture, markRectangle, Color.White);
                 Big.oxlist[3] = 'o';
                 Big.wintieloss();
             }
             if (MM.result == 1)
             {
-                recJohn = new Rectangle(MM.drawpoint.X, MM.drawpoint.Y, 145, 145);
-                spriteBatch.Draw(circleTexture, recJohn, Color.White);
+                markRectangle = new Rectangle(MM.drawpoint.X, MM.drawpoint.Y, 145, 145);
+                spriteBatch.Draw(circleTexture, markRectangle, Color.White);
                 Big.oxlist[4] = 'o';
                 Big.wintieloss();
             }
             if (MR.result == 1)
             {
-                recJohn = new Rectangle(MR.drawpoint.X, MR.drawpoint.Y, 145, 145);
-                spriteBatch.Draw(circleTexture, recJohn, Color.White);
+                markRectangle = new Rectangle(MR.drawpoint.X, MR.drawpoint.Y, 145, 145);
+                spriteBatch.Draw(circleTexture, markRectangle, Color.White);
                 Big.oxlist[5] = 'o';
                 Big.wintieloss();
             }
             if (DL.result == 1)
             {
-                recJohn = new Rectangle(DL.drawpoint.X, DL.drawpoint.Y, 145, 145);
-                spriteBatch.Draw(circleTexture, recJohn, Color.White);
+                markRectangle = new Rectangle(DL.drawpoint.X, DL.drawpoint.Y, 145, 145);
+                spriteBatch.Draw(circleTexture, markRectangle, Color.White);
                 Big.oxlist[6] = 'o';
                 Big.wintieloss();
             }
             if (DM.result == 1)
             {
-                recJohn = new Rectangle(DM.drawpoint.X, DM.drawpoint.Y, 145, 145);
-                spriteBatch.Draw(circleTexture, recJohn, Color.White);
+                markRectangle = new Rectangle(DM.drawpoint.X, DM.drawpoint.Y, 145, 145);
+                spriteBatch.Draw(circleTexture, markRectangle, Color.White);
                 Big.oxlist[7] = 'o';
                 Big.wintieloss();
             }
             if (DR.result == 1)
             {
-                recJohn = new Rectangle(DR.drawpoint.X, DR.drawpoint.Y, 145, 145);
-                spriteBatch.Draw(circleTexture, recJohn, Color.White);
+                markRectangle = new Rectangle(DR.drawpoint.X, DR.drawpoint.Y, 145, 145);
+                spriteBatch.Draw(circleTexture, markRectangle, Color.White);
                 Big.oxlist[8] = 'o';
                 Big.wintieloss();
             }
@@ -523,64 +523,64 @@ namespace WindowsGame1
             // time the last write to Big wins.
             if (UL.result == -1)
             {
-                recJohn = new Rectangle(UL.drawpoint.X, UL.drawpoint.Y, 145, 145);
-                spriteBatch.Draw(crossTexture, recJohn, Color.White);
+                markRectangle = new Rectangle(UL.drawpoint.X, UL.drawpoint.Y, 145, 145);
+                spriteBatch.Draw(crossTexture, markRectangle, Color.White);
                 Big.oxlist[0] = 'x';
                 Big.wintieloss();
             }
             if (UM.result == -1)
             {
-                recJohn = new Rectangle(UM.drawpoint.X, UM.drawpoint.Y, 145, 145);
-                spriteBatch.Draw(crossTexture, recJohn, Color.White);
+                markRectangle = new Rectangle(UM.drawpoint.X, UM.drawpoint.Y, 145, 145);
+                spriteBatch.Draw(crossTexture, markRectangle, Color.White);
                 Big.oxlist[1] = 'x';
                 Big.wintieloss();
             }
             if (UR.result == -1)
             {
-                recJohn = new Rectangle(UR.drawpoint.X, UR.drawpoint.Y, 145, 145);
-                spriteBatch.Draw(crossTexture, recJohn, Color.White);
+                markRectangle = new Rectangle(UR.drawpoint.X, UR.drawpoint.Y, 145, 145);
+                spriteBatch.Draw(crossTexture, markRectangle, Color.White);
                 Big.oxlist[2] = 'x';
                 Big.wintieloss();
             }
             if (ML.result == -1)
             {
-                recJohn = new Rectangle(ML.drawpoint.X, ML.drawpoint.Y, 145, 145);
-                spriteBatch.Draw(crossTexture, recJohn, Color.White);
+                markRectangle = new Rectangle(ML.drawpoint.X, ML.drawpoint.Y, 145, 145);
+                spriteBatch.Draw(crossTexture, markRectangle, Color.White);
                 Big.oxlist[3] = 'x';
                 Big.wintieloss();
             }
             if (MM.result == -1)
             {
-                recJohn = new Rectangle(MM.drawpoint.X, MM.drawpoint.Y, 145, 145);
-                spriteBatch.Draw(crossTexture, recJohn, Color.White);
+                markRectangle = new Rectangle(MM.drawpoint.X, MM.drawpoint.Y, 145, 145);
+                spriteBatch.Draw(crossTexture, markRectangle, Color.White);
                 Big.oxlist[4] = 'x';
                 Big.wintieloss();
             }
             if (MR.result == -1)
             {
-                recJohn = new Rectangle(MR.drawpoint.X, MR.drawpoint.Y, 145, 145);
-                spriteBatch.Draw(crossTexture, recJohn, Color.White);
+                markRectangle = new Rectangle(MR.drawpoint.X, MR.drawpoint.Y, 145, 145);
+                spriteBatch.Draw(crossTexture, markRectangle, Color.White);
                 Big.oxlist[5] = 'x';
                 Big.wintieloss();
             }
             if (DL.result == -1)
             {
-                recJohn = new Rectangle(DL.drawpoint.X, DL.drawpoint.Y, 145, 145);
-                spriteBatch.Draw(crossTexture, recJohn, Color.White);
+                markRectangle = new Rectangle(DL.drawpoint.X, DL.drawpoint.Y, 145, 145);
+                spriteBatch.Draw(crossTexture, markRectangle, Color.White);
                 Big.oxlist[6] = 'x';
                 Big.wintieloss();
             }
             if (DM.result == -1)
             {
-                recJohn = new Rectangle(DM.drawpoint.X, DM.drawpoint.Y, 145, 145);
-                spriteBatch.Draw(crossTexture, recJohn, Color.White);
+                markRectangle = new Rectangle(DM.drawpoint.X, DM.drawpoint.Y, 145, 145);
+                spriteBatch.Draw(crossTexture, markRectangle, Color.White);
                 Big.oxlist[7] = 'x';
                 Big.wintieloss();
             }
             if (DR.result == -1)
             {
-                recJohn = new Rectangle(DR.drawpoint.X, DR.drawpoint.Y, 145, 145);
-                spriteBatch.Draw(crossTexture, recJohn, Color.White);
+                markRectangle = new Rectangle(DR.drawpoint.X, DR.drawpoint.Y, 145, 145);
+                spriteBatch.Draw(crossTexture, markRectangle, Color.White);
                 Big.oxlist[8] = 'x';
                 Big.wintieloss();
             }
@@ -590,13 +590,13 @@ namespace WindowsGame1
             {
                 if (Big.result == 1)
                 {
-                    recJohn = new Rectangle(Big.drawpoint.X, Big.drawpoint.Y, 450, 450);
-                    spriteBatch.Draw(circleTexture, recJohn, Color.White);
+                    markRectangle = new Rectangle(Big.drawpoint.X, Big.drawpoint.Y, 450, 450);
+                    spriteBatch.Draw(circleTexture, markRectangle, Color.White);
                 }
                 if (Big.result == -1)
                 {
-                    recJohn = new Rectangle(Big.drawpoint.X, Big.drawpoint.Y, 450, 450);
-                    spriteBatch.Draw(crossTexture, recJohn, Color.White);
+                    markRectangle = new Rectangle(Big.drawpoint.X, Big.drawpoint.Y, 450, 450);
+                    spriteBatch.Draw(crossTexture, markRectangle, Color.White);
                 }
             }
             spriteBatch.End();
