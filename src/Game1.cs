@@ -108,7 +108,7 @@ namespace WindowsGame1
             // holding the button places one circle rather than one per frame.
             if (mouseState.LeftButton == ButtonState.Pressed &&
                 oldMouseState.LeftButton == ButtonState.Released &&
-            mouseState.X <= 450 && mouseState.X >= 0 && mouseState.Y <= 450 && mouseState.Y >= 0 &&
+            mouseState.X <= graphics.PreferredBackBufferWidth && mouseState.X >= 0 && mouseState.Y <= graphics.PreferredBackBufferHeight && mouseState.Y >= 0 &&
                 // A used cell is not taken again, and once no board is open the game is over.
                 !list.Contains(new Point(mouseState.X / 50 * 50, mouseState.Y / 50 * 50)) &&
                 Enumerable.Range(1, 9).Any(isopen))
@@ -590,12 +590,12 @@ namespace WindowsGame1
             {
                 if (Big.result == 1)
                 {
-                    markRectangle = new Rectangle(Big.drawpoint.X, Big.drawpoint.Y, 450, 450);
+                    markRectangle = new Rectangle(Big.drawpoint.X, Big.drawpoint.Y, graphics.PreferredBackBufferWidth, graphics.PreferredBackBufferHeight);
                     spriteBatch.Draw(circleTexture, markRectangle, Color.White);
                 }
                 if (Big.result == -1)
                 {
-                    markRectangle = new Rectangle(Big.drawpoint.X, Big.drawpoint.Y, 450, 450);
+                    markRectangle = new Rectangle(Big.drawpoint.X, Big.drawpoint.Y, graphics.PreferredBackBufferWidth, graphics.PreferredBackBufferHeight);
                     spriteBatch.Draw(crossTexture, markRectangle, Color.White);
                 }
             }
